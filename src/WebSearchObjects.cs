@@ -1,0 +1,17 @@
+namespace WebSearchObjects
+{
+    public enum ProductName
+    {
+        Security
+    }
+
+    public enum ProductVersion
+    {
+        V1
+    }
+
+    public enum SupportedLanguage
+    {
+        English
+    }
+}
